@@ -138,7 +138,7 @@ namespace Ixvotix.SignalLab
 		  }
 		static System.IntPtr _LoadVCLLibrary_()
 		{
-			return global::Package.Get_Package();
+			return Ixvotix.SignalLab.Package.Get_Package();
 		}
 	
 		/// <summary>

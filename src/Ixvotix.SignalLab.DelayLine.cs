@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using OpenWire;
 using OpenWire.Proxy;
-using Vcl.Forms;
 #endregion
 
 namespace Ixvotix.SignalLab
@@ -194,7 +193,7 @@ public class DelayLine : CommonFilter
    }
    static private IntPtr _LoadVCLLibrary_()
    {
-     return LocalImports.Package.Get_Package(); 
+     return Package.Get_Package(); 
    }
    protected new void _VCL_InitializeDefaults(bool FormInitSection, bool Opened)
    {

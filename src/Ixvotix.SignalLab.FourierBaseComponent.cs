@@ -7,7 +7,6 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using OpenWire;
 using OpenWire.Proxy;
-using Vcl.Forms;
 #endregion
 
 namespace Ixvotix.SignalLab
