@@ -7,6 +7,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.InteropServices;
+using Vcl.LocalImports.Ixvotix.SignalLab;
 
 namespace Vcl
 {
@@ -117,13 +118,13 @@ namespace Vcl
 			if (m_Handle != IntPtr.Zero)
 			{
 				VCL_PopulateStorage(true);
-				LocalImports.Ixvotix.SignalLab.VclNative.Vcl_Free(m_Handle);
+				VclNative.Vcl_Free(m_Handle);
 			}
 
-			m_Handle = LocalImports.Ixvotix.SignalLab.VclNative.Vcl_Create(ClassName);
+			m_Handle = VclNative.Vcl_Create(ClassName);
 			if (m_PendingData != null)
 			{
-				LocalImports.Ixvotix.SignalLab.VclNative.Load(m_Handle, m_PendingData);
+				VclNative.Load(m_Handle, m_PendingData);
 				m_PendingData = null;
 			}
 
@@ -182,7 +183,7 @@ namespace Vcl
 		{
 			get
 			{
-				return m_Handle == IntPtr.Zero ? m_PendingData : LocalImports.Ixvotix.SignalLab.VclNative.Save(m_Handle);
+				return m_Handle == IntPtr.Zero ? m_PendingData : VclNative.Save(m_Handle);
 			}
 			set
 			{
@@ -195,7 +196,7 @@ namespace Vcl
 			if (m_Handle == IntPtr.Zero)
 				m_PendingData = value;
 			else
-				LocalImports.Ixvotix.SignalLab.VclNative.Load(m_Handle, value);
+				VclNative.Load(m_Handle, value);
 		}
 
 		public void Add_VCL_Child(VclProperty child)
@@ -228,7 +229,7 @@ namespace Vcl
 				child.Dispose();
 
 			m_Children.Clear();
-			LocalImports.Ixvotix.SignalLab.VclNative.Vcl_Free(m_Handle);
+			VclNative.Vcl_Free(m_Handle);
 			m_Handle = IntPtr.Zero;
 		}
 	}
@@ -244,7 +245,7 @@ namespace Vcl
 
 		public VclProperty()
 		{
-			m_Handle = LocalImports.Ixvotix.SignalLab.VclNative.Vcl_Create(TGlobalMap.VclNameOf(GetType()));
+			m_Handle = VclNative.Vcl_Create(TGlobalMap.VclNameOf(GetType()));
 			m_Owned = true;
 		}
 
@@ -254,7 +255,7 @@ namespace Vcl
 		}
 
 		public VclProperty(IVclContainer container, string property_name)
-			: this(container, LocalImports.Ixvotix.SignalLab.VclNative.Vcl_Child(container.Get_Own_Handle(), property_name))
+			: this(container, VclNative.Vcl_Child(container.Get_Own_Handle(), property_name))
 		{
 		}
 
@@ -281,7 +282,7 @@ namespace Vcl
 		private void Assign(VclProperty other)
 		{
 			if (other != null)
-				LocalImports.Ixvotix.SignalLab.VclNative.Vcl_Assign(m_Handle, other.Get_Own_Handle());
+				VclNative.Vcl_Assign(m_Handle, other.Get_Own_Handle());
 		}
 
 		public IntPtr Get_Own_Handle()
@@ -300,7 +301,7 @@ namespace Vcl
 		{
 			get
 			{
-				return LocalImports.Ixvotix.SignalLab.VclNative.Save(m_Handle);
+				return VclNative.Save(m_Handle);
 			}
 			set
 			{
@@ -310,7 +311,7 @@ namespace Vcl
 
 		protected void __VCL_SetBinaryDataProperty(VclBinaryData value)
 		{
-			LocalImports.Ixvotix.SignalLab.VclNative.Load(m_Handle, value);
+			VclNative.Load(m_Handle, value);
 		}
 
 		/// <summary>
@@ -319,7 +320,7 @@ namespace Vcl
 		public void Dispose()
 		{
 			if (m_Owned)
-				LocalImports.Ixvotix.SignalLab.VclNative.Vcl_Free(m_Handle);
+				VclNative.Vcl_Free(m_Handle);
 
 			m_Owned = false;
 			m_Handle = IntPtr.Zero;
