@@ -191,11 +191,10 @@ void Vcl_Load(obj *o, const char *text, int length)
 }
 
 /* Plain properties: each reads its default, the one in the wrapper's DefaultValue, until set. */
-#define PROPERTY(type, prefix, name, def) \
-    type prefix##_o_GetProperty_o_##name(obj *o) { return (type)get(o, #name, 0, def); } \
+#define GETTER(type, prefix, name, def) \
+    type prefix##_o_GetProperty_o_##name(obj *o) { return (type)get(o, #name, 0, def); }
+#define PROPERTY(type, prefix, name, def) GETTER(type, prefix, name, def) \
     void prefix##_o_SetProperty_o_##name(obj *o, type v) { set(o, #name, v); }
-#define GETTER(type, prefix, name) \
-    type prefix##_o_GetProperty_o_##name(obj *o) { return (type)get(o, #name, 0, 0); }
 #define UPDATES(prefix) \
     void prefix##_o_Method_o_BeginUpdate(obj *o) { if (o) o->updates++; } \
     void prefix##_o_Method_o_EndUpdate(obj *o) { if (o && o->updates) o->updates--; }
@@ -262,17 +261,17 @@ UPDATES(SLBiQuadIir_o_TSLBiQuads)
 /* Analysis results: each getter reads the object's value of that name. */
 int SLNoiseStats_o_TSLHarmonicBinResults_o_GetProperty_o_NumHarmonics(obj *o) { return count(o, "HarmonicBin"); }
 unsigned SLNoiseStats_o_TSLHarmonicBinResults_o_GetProperty_o_HarmonicBin(obj *o, unsigned i) { return (unsigned)get(o, "HarmonicBin", (int)i, 0); }
-GETTER(double, SLNoiseStats_o_TSLHarmonicBinResults, FundBinFractional)
-GETTER(unsigned, SLNoiseStats_o_TSLHarmonicBinResults, FundBin)
+GETTER(double, SLNoiseStats_o_TSLHarmonicBinResults, FundBinFractional, 0)
+GETTER(unsigned, SLNoiseStats_o_TSLHarmonicBinResults, FundBin, 0)
 double SLNoiseStats_o_TSLNoiseStatResults_o_GetProperty_o_Harmonic(obj *o, unsigned i) { return get(o, "Harmonic", (int)i, 0); }
-GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, DataMean)
-GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, DCDataOffset)
-GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, AvgNoise)
-GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, IntNoiseFloor)
-GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, ENOB)
-GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, SINAD)
-GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, THD)
-GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, SNR)
-GETTER(unsigned, SLNoiseStats_o_TSLNoiseStatResults, SFDRBin)
-GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, SFDR)
-GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, Fundamental)
+GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, DataMean, 0)
+GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, DCDataOffset, 0)
+GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, AvgNoise, 0)
+GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, IntNoiseFloor, 0)
+GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, ENOB, 0)
+GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, SINAD, 0)
+GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, THD, 0)
+GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, SNR, 0)
+GETTER(unsigned, SLNoiseStats_o_TSLNoiseStatResults, SFDRBin, 0)
+GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, SFDR, 0)
+GETTER(double, SLNoiseStats_o_TSLNoiseStatResults, Fundamental, 0)
