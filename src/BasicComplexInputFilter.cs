@@ -32,10 +32,10 @@ namespace Ixvotix.SignalLab
 			}
 			set
 			{
-				// The setter disposes the field before building the replacement and then disposes
-				// OldValue, so OldValue is disposed twice.
+				// OldValue is unregistered before the replacement is built, and disposed once after
+				// the replacement is registered.
 				OpenWire.Proxy.SinkPin OldValue = InputPin;
-				Vcl.VclProperty.DisposeElement( ref __m_VCL_InputPin);
+				OpenWire.Proxy.Pin.OWPinDeleted( OldValue );
 				__m_VCL_InputPin = new OpenWire.Proxy.SinkPin(this, "InputPin", value );
 				// The new pin must be registered so the connection graph sees it.
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_InputPin );

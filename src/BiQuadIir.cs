@@ -38,9 +38,6 @@ namespace Ixvotix.SignalLab
 				Remove_VCL_Child( __m_VCL_BiQuads );
 				__m_VCL_BiQuads = new Ixvotix.SignalLab.BiQuads(this, "BiQuads", value );
 				Vcl.VclProperty.DisposeElement( ref OldValue );
-				// The incoming value is disposed after its contents are taken into a new wrapper,
-				// so callers must not reuse it.
-				value.Dispose();
 			}
 		}
 

@@ -37,10 +37,10 @@ namespace Ixvotix.SignalLab
 			}
 			set
 			{
-				// OldValue refers to the same pin that DisposeElement is about to release, so it
-				// ends up disposed twice.
+				// OldValue is unregistered before the replacement is built, and disposed once after
+				// the replacement is registered.
 				OpenWire.Proxy.SourcePin OldValue = MagnOutputPin;
-				Vcl.VclProperty.DisposeElement( ref __m_VCL_MagnOutputPin);
+				OpenWire.Proxy.Pin.OWPinDeleted( OldValue );
 				__m_VCL_MagnOutputPin = new OpenWire.Proxy.SourcePin(this, "MagnOutputPin", value );
 				// Without registration the replaced pin cannot be wired to sinks.
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_MagnOutputPin );
@@ -62,7 +62,7 @@ namespace Ixvotix.SignalLab
 			{
 				// Same replacement sequence as MagnOutputPin, for the phase pin.
 				OpenWire.Proxy.SourcePin OldValue = PhaseOutputPin;
-				Vcl.VclProperty.DisposeElement( ref __m_VCL_PhaseOutputPin);
+				OpenWire.Proxy.Pin.OWPinDeleted( OldValue );
 				__m_VCL_PhaseOutputPin = new OpenWire.Proxy.SourcePin(this, "PhaseOutputPin", value );
 				OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_PhaseOutputPin );
 				OldValue.Dispose();

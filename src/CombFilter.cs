@@ -96,7 +96,7 @@ public class CombFilter : CommonRealFilter
 
 	protected double __VCL_Getter_Coefficient( double _default_value_ ) 
 	{ 
-		if( __VCL_TMP_Storage__ != null )
+		if( ( __VCL_TMP_Storage__ != null ) && __VCL_TMP_Storage__.Coefficient.IsAssigned() )
 			return (double)__VCL_TMP_Storage__.Coefficient.Get();
 
 		return Get_Own_Handle() != IntPtr.Zero ? LocalImports.CombFilter.SLCombFilter_o_TSLCombFilter_o_GetProperty_o_Coefficient( Get_Own_Handle() ) : _default_value_;
@@ -130,7 +130,7 @@ public class CombFilter : CommonRealFilter
 
 	protected uint __VCL_Getter_Delay( uint _default_value_ ) 
 	{ 
-		if( __VCL_TMP_Storage__ != null )
+		if( ( __VCL_TMP_Storage__ != null ) && __VCL_TMP_Storage__.Delay.IsAssigned() )
 			return (uint)__VCL_TMP_Storage__.Delay.Get();
 
 		return Get_Own_Handle() != IntPtr.Zero ? LocalImports.CombFilter.SLCombFilter_o_TSLCombFilter_o_GetProperty_o_Delay( Get_Own_Handle() ) : _default_value_;

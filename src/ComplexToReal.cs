@@ -34,7 +34,7 @@ public class ComplexToReal : BasicComplexInputFilter
 		    // The old pin is captured before the field is replaced so it can still be disposed
 		    // once the new pin is registered.
 		    OpenWire.Proxy.SourcePin TempValue = RealOutputPin;
-			Vcl.VclProperty.DisposeElement( ref __m_VCL_RealOutputPin );
+			OpenWire.Proxy.Pin.OWPinDeleted( TempValue );
 			// The new proxy is built around the assigned value, so the pin name stays fixed
 			// whatever is assigned.
 			__m_VCL_RealOutputPin = new OpenWire.Proxy.SourcePin( this, "RealOutputPin", value ); 
@@ -62,7 +62,7 @@ public class ComplexToReal : BasicComplexInputFilter
 		    // Same ordering as the real-part setter: capture, rebuild, register, then dispose the
 		    // old pin.
 		    OpenWire.Proxy.SourcePin TempValue = ImagOutputPin;
-			Vcl.VclProperty.DisposeElement( ref __m_VCL_ImagOutputPin );
+			OpenWire.Proxy.Pin.OWPinDeleted( TempValue );
 			__m_VCL_ImagOutputPin = new OpenWire.Proxy.SourcePin( this, "ImagOutputPin", value ); 
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ImagOutputPin );
 			TempValue.Dispose();

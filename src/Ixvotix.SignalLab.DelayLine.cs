@@ -69,7 +69,7 @@ public class DelayLine : CommonFilter
      // The old pin is kept so it can be released only after the replacement is built and
      // registered with OpenWire.
      SourcePin Temp = OutputPin;
-     VclProperty.DisposeElement<SourcePin>(ref __m_VCL_OutputPin);
+     Pin.OWPinDeleted(Temp);
      __m_VCL_OutputPin = new SourcePin(this, "OutputPin", value);
      // A new pin is not reachable through OpenWire until it is registered. Skipping this leaves
      // the property holding a pin that cannot be connected.
@@ -91,7 +91,7 @@ public class DelayLine : CommonFilter
    set
    {
      SinkPin Temp = InputPin;
-     VclProperty.DisposeElement<SinkPin>(ref __m_VCL_InputPin);
+     Pin.OWPinDeleted(Temp);
      __m_VCL_InputPin = new SinkPin(this, "InputPin", value);
      Pin.OWPinRegister(__m_VCL_InputPin);
      Temp.Dispose();
@@ -116,7 +116,6 @@ public class DelayLine : CommonFilter
      Remove_VCL_Child(__m_VCL_DelayValue);
      __m_VCL_DelayValue = new DelayValue(this, "DelayValue", value);
      VclProperty.DisposeElement<IDisposable>(ref Temp);
-     value.Dispose();
    }
    }
    private DelayValue __m_VCL_DelayValue;

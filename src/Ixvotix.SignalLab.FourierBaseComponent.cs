@@ -116,7 +116,7 @@ public class FourierBaseComponent : FourierComponent
    set
    {
      SinkPin Temp = InputPin;
-     VclProperty.DisposeElement<SinkPin>(ref __m_VCL_InputPin);
+     Pin.OWPinDeleted(Temp);
      __m_VCL_InputPin = new SinkPin(this, "InputPin", value);
      Pin.OWPinRegister(__m_VCL_InputPin);
      Temp.Dispose();
@@ -136,7 +136,7 @@ public class FourierBaseComponent : FourierComponent
    set
    {
      SourcePin Temp = OutputPin;
-     VclProperty.DisposeElement<SourcePin>(ref __m_VCL_OutputPin);
+     Pin.OWPinDeleted(Temp);
      __m_VCL_OutputPin = new SourcePin(this, "OutputPin", value);
      Pin.OWPinRegister(__m_VCL_OutputPin);
      Temp.Dispose();
@@ -156,7 +156,7 @@ public class FourierBaseComponent : FourierComponent
    set
    {
      SourcePin Temp = SpectrumOutputPin;
-     VclProperty.DisposeElement<SourcePin>(ref __m_VCL_SpectrumOutputPin);
+     Pin.OWPinDeleted(Temp);
      __m_VCL_SpectrumOutputPin = new SourcePin(this, "SpectrumOutputPin", value);
      Pin.OWPinRegister(__m_VCL_SpectrumOutputPin);
      Temp.Dispose();
@@ -246,16 +246,17 @@ public class FourierBaseComponent : FourierComponent
    }
    }
    /// <summary>
-   /// Lookup order: temporary storage, then the native instance, then the given default. The public
-   /// getter passes 1, matching DefaultValue, so the designer sees an unset Alpha as default.
+   /// Lookup order: a value set in temporary storage, then the native instance, then the given
+   /// default. The public getter passes 1, matching DefaultValue, so the designer sees an unset
+   /// Alpha as default.
    /// </summary>
    protected double __VCL_Getter_Alpha(double _default_value_)
    {
-     if(__VCL_TMP_Storage__ != null)
+     if((__VCL_TMP_Storage__ != null) && __VCL_TMP_Storage__.Alpha.IsAssigned())
        return __VCL_TMP_Storage__.Alpha.Get();
      if(Get_Own_Handle() != IntPtr.Zero)
        return LocalImports.FourierBaseComponent.SLFourier_o_TSLFourierBaseComponent_o_GetProperty_o_Alpha(Get_Own_Handle());
-     // Reached only when there is no storage and no handle.
+     // Reached only when Alpha was never set and there is no handle.
      return _default_value_;
    }
    [DefaultValue(false)]

@@ -70,7 +70,7 @@ namespace Ixvotix.SignalLab {
                 // The previous pin is kept until the new one is built and registered, so it is
                 // disposed only after the replacement is in place.
                 OpenWire.Proxy.SourcePin oldPin = OutputPin;
-                Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>(ref __m_VCL_OutputPin);
+                OpenWire.Proxy.Pin.OWPinDeleted((OpenWire.Proxy.Pin)oldPin);
                 __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin((Vcl.IPinContainer)this, "OutputPin", value);
                 OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)__m_VCL_OutputPin);
                 ((OpenWire.DisposableBase)oldPin).Dispose();
@@ -87,7 +87,7 @@ namespace Ixvotix.SignalLab {
             set {
                 // Same replace-then-dispose order as OutputPin.
                 OpenWire.Proxy.SinkPin oldPin = InputPin;
-                Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref __m_VCL_InputPin);
+                OpenWire.Proxy.Pin.OWPinDeleted((OpenWire.Proxy.Pin)oldPin);
                 __m_VCL_InputPin = new OpenWire.Proxy.SinkPin((Vcl.IPinContainer)this, "InputPin", value);
                 OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)__m_VCL_InputPin);
                 ((OpenWire.DisposableBase)oldPin).Dispose();
@@ -116,11 +116,11 @@ namespace Ixvotix.SignalLab {
             }
         }
         /// <summary>
-        /// Lookup order is pending storage, then the native instance, then the supplied default.
-        /// For example, with no handle and no storage, BufferSize reads 1024.
+        /// Lookup order is a value set in pending storage, then the native instance, then the
+        /// supplied default. For example, with no handle and no value set, BufferSize reads 1024.
         /// </summary>
         protected int __VCL_Getter_BufferSize(int _default_value_) {
-            if (__VCL_TMP_Storage__ != null) {
+            if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.BufferSize.IsAssigned()) {
                 return __VCL_TMP_Storage__.BufferSize.Get();
             }
             if (this.Get_Own_Handle() != System.IntPtr.Zero) {

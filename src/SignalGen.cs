@@ -155,7 +155,7 @@ namespace Ixvotix.SignalLab {
             }
         }
         protected double __VCL_Getter_Amplitude(double _default_value_) {
-            if (__VCL_TMP_Storage__ != null) {
+            if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Amplitude.IsAssigned()) {
                 return __VCL_TMP_Storage__.Amplitude.Get();
             }
             if (this.Get_Own_Handle() != System.IntPtr.Zero) {
@@ -184,7 +184,7 @@ namespace Ixvotix.SignalLab {
             }
         }
         protected double __VCL_Getter_Frequency(double _default_value_) {
-            if (__VCL_TMP_Storage__ != null) {
+            if (__VCL_TMP_Storage__ != null && __VCL_TMP_Storage__.Frequency.IsAssigned()) {
                 return __VCL_TMP_Storage__.Frequency.Get();
             }
             if (this.Get_Own_Handle() != System.IntPtr.Zero) {

@@ -10,7 +10,7 @@ namespace OpenWire
 	public class DisposableBase : IDisposable
 	{
 		/// <summary>
-		/// May be called more than once: the components dispose each replaced pin twice.
+		/// May be called more than once: a disposed component disposes each of its pins twice.
 		/// </summary>
 		public virtual void Dispose()
 		{

@@ -48,6 +48,15 @@ namespace Ixvotix.SignalLab.Tests
 			comb.Coefficient = 0.25;
 			Assert.Equal(IntPtr.Zero, comb.Get_Own_Handle());
 			Assert.Equal(0.25, comb.Coefficient);
+			// A value never set reads its default, though another one is kept.
+			Assert.Equal(1000u, comb.Delay);
+			SignalGen gen = new SignalGen(container);
+			gen.Phase = 0.5;
+			Assert.Equal(20000, gen.Amplitude);
+			Assert.Equal(500, gen.Frequency);
+			Repack repack = new Repack(container);
+			repack.VCL_PopulateStorage(false);
+			Assert.Equal(1024, repack.BufferSize);
 			comb.MakeVCLInstance(false);
 			Assert.NotEqual(IntPtr.Zero, comb.Get_Own_Handle());
 			Assert.False(comb.Get_Has_Storage());

@@ -62,7 +62,7 @@ namespace Ixvotix.SignalLab.Tests
 		}
 
 		[Fact]
-		public void BiQuadSectionsReadBackAndAssigningBiQuadsCopiesThem()
+		public void BiQuadSectionsReadBackAndAssigningAChildObjectCopiesItAndLeavesTheSource()
 		{
 			using (BiQuadIir source = new BiQuadIir())
 			using (BiQuadIir filter = new BiQuadIir())
@@ -80,6 +80,16 @@ namespace Ixvotix.SignalLab.Tests
 				Assert.Equal(2, filter.BiQuads.Count);
 				Assert.Equal(13, filter.BiQuads.get_BValues(0, 2));
 				Assert.Equal(10, filter.BiQuads.get_AValues(1, 0));
+				Assert.Equal(2, source.BiQuads.Count);
+				filter.BiQuads = null;
+				Assert.Equal(2, filter.BiQuads.Count);
+			}
+
+			using (DelayLine source = new DelayLine())
+			using (DelayLine line = new DelayLine())
+			{
+				line.DelayValue = source.DelayValue;
+				Assert.NotEqual(IntPtr.Zero, source.DelayValue.Get_Own_Handle());
 			}
 		}
 
@@ -108,8 +118,9 @@ namespace Ixvotix.SignalLab.Tests
 			{
 				conjugate.Flip = true;
 				repack.BufferSize = 256;
-				fourier.Alpha = 0.25;
 				fourier.IgnoreDC = true;
+				Assert.Equal(1, fourier.Alpha);
+				fourier.Alpha = 0.25;
 				Assert.True(conjugate.Flip);
 				Assert.Equal(256, repack.BufferSize);
 				Assert.Equal(IntPtr.Zero, fourier.Get_Own_Handle());
