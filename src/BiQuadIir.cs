@@ -119,10 +119,10 @@ namespace Ixvotix.SignalLab
 				OpenVcl("TSLBiQuadIir", FormInitSection, m_FromDesignMode || m_InUpdate == 0, false );
 			// Passes Opened as true so base classes do not open a second native instance.
 			base._VCL_InitializeDefaults( FormInitSection, true );
-			System.IDisposable hold____m_VCL_BiQuads = __m_VCL_BiQuads;
+			System.IDisposable OldValue = __m_VCL_BiQuads;
 			Remove_VCL_Child( __m_VCL_BiQuads );
 			__m_VCL_BiQuads = new Ixvotix.SignalLab.BiQuads(this, "BiQuads");
-			Vcl.VclProperty.DisposeElement( ref hold____m_VCL_BiQuads );
+			Vcl.VclProperty.DisposeElement( ref OldValue );
 		}
 
 		~BiQuadIir()

@@ -47,8 +47,7 @@ public class CombFilter : CommonRealFilter
 
 	public override void VCL_PopulateFromStorage()
 	{
-		IntPtr Handle = Get_Own_Handle();
-		if( ( Handle != IntPtr.Zero ) && ( __VCL_TMP_Storage__ != null ) )
+		if( ( Get_Own_Handle() != IntPtr.Zero ) && ( __VCL_TMP_Storage__ != null ) )
 		{
 			__T_VCL_TMP_STORAGE__ TempStore = __VCL_TMP_Storage__;
 			__VCL_TMP_Storage__ = null;
@@ -189,30 +188,30 @@ public class CombFilter : CommonRealFilter
 #endif
 	public override int[] GetEnumsData() 
 	{
-		int[] TempData0 = base.GetEnumsData();
+		int[] BaseData = base.GetEnumsData();
 
-		int BaseDataIndex = 1;
-		if( TempData0 != null )
-			BaseDataIndex += TempData0.Length;
+		int Count = 1;
+		if( BaseData != null )
+			Count += BaseData.Length;
 
-		int[] TempResult = new int[ BaseDataIndex ];
+		int[] Result = new int[ Count ];
 
 		bool AllDefault = true;
-		TempResult[ 0 ]	= (int)( Feed ); 
+		Result[ 0 ]	= (int)( Feed ); 
 		if( Feed != Ixvotix.SignalLab.CombFeed.CombFeedForward ) 
 			AllDefault = false;
 
 
-		if( TempData0 == null )
+		if( BaseData == null )
 		{
 			if( AllDefault )
 				return null;
 		}
 		else
-			for( int i = 0; i < TempData0.Length; ++i ) 
-				TempResult[ i + 1 ] = TempData0[ i ];
+			for( int i = 0; i < BaseData.Length; ++i ) 
+				Result[ i + 1 ] = BaseData[ i ];
 
-		return TempResult;
+		return Result;
 	}
 
 	public override void SetEnumsData( int[] enums, int start_index ) 

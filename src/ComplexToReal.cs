@@ -33,15 +33,15 @@ public class ComplexToReal : BasicComplexInputFilter
 		{
 		    // The old pin is captured before the field is replaced so it can still be disposed
 		    // once the new pin is registered.
-		    OpenWire.Proxy.SourcePin TempValue = RealOutputPin;
-			OpenWire.Proxy.Pin.OWPinDeleted( TempValue );
+		    OpenWire.Proxy.SourcePin OldValue = RealOutputPin;
+			OpenWire.Proxy.Pin.OWPinDeleted( OldValue );
 			// The new proxy is built around the assigned value, so the pin name stays fixed
 			// whatever is assigned.
 			__m_VCL_RealOutputPin = new OpenWire.Proxy.SourcePin( this, "RealOutputPin", value ); 
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_RealOutputPin );
 			// Disposing last keeps a registered pin in the field at every point where the new one
 			// could fail to build.
-			TempValue.Dispose();
+			OldValue.Dispose();
 		}
 	}
 	private OpenWire.Proxy.SourcePin __m_VCL_RealOutputPin;
@@ -61,11 +61,11 @@ public class ComplexToReal : BasicComplexInputFilter
 		{
 		    // Same ordering as the real-part setter: capture, rebuild, register, then dispose the
 		    // old pin.
-		    OpenWire.Proxy.SourcePin TempValue = ImagOutputPin;
-			OpenWire.Proxy.Pin.OWPinDeleted( TempValue );
+		    OpenWire.Proxy.SourcePin OldValue = ImagOutputPin;
+			OpenWire.Proxy.Pin.OWPinDeleted( OldValue );
 			__m_VCL_ImagOutputPin = new OpenWire.Proxy.SourcePin( this, "ImagOutputPin", value ); 
 			OpenWire.Proxy.Pin.OWPinRegister( __m_VCL_ImagOutputPin );
-			TempValue.Dispose();
+			OldValue.Dispose();
 		}
 	}
 	private OpenWire.Proxy.SourcePin __m_VCL_ImagOutputPin;

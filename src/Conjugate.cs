@@ -49,10 +49,9 @@ public class Conjugate : CommonComplexFilter
 
 	public override void VCL_PopulateFromStorage()
 	{
-		IntPtr Handle = Get_Own_Handle();
 		// Storage is detached before replay so the property setter writes straight to the native
 		// instance instead of back into storage.
-		if( ( Handle != IntPtr.Zero ) && ( __VCL_TMP_Storage__ != null ) )
+		if( ( Get_Own_Handle() != IntPtr.Zero ) && ( __VCL_TMP_Storage__ != null ) )
 		{
 			__T_VCL_TMP_STORAGE__ TempStore = __VCL_TMP_Storage__;
 			__VCL_TMP_Storage__ = null;

@@ -83,8 +83,7 @@ public class Dct : CommonRealFilter
    }
    protected new void _VCL_InitializeDefaults(bool FormInitSection, bool Opened)
    {
-     IntPtr Temp;
-     Temp = Dct._LoadVCLLibrary_();
+     _LoadVCLLibrary_();
      if(!(Opened))
        OpenVcl("TSLDct", FormInitSection, (m_FromDesignMode) || (m_InUpdate == 0), false);
      // Passing true tells the base that the native instance is already open, so it is opened only

@@ -68,13 +68,13 @@ public class DelayLine : CommonFilter
    {
      // The old pin is kept so it can be released only after the replacement is built and
      // registered with OpenWire.
-     SourcePin Temp = OutputPin;
-     Pin.OWPinDeleted(Temp);
+     SourcePin OldValue = OutputPin;
+     Pin.OWPinDeleted(OldValue);
      __m_VCL_OutputPin = new SourcePin(this, "OutputPin", value);
      // A new pin is not reachable through OpenWire until it is registered. Skipping this leaves
      // the property holding a pin that cannot be connected.
      Pin.OWPinRegister(__m_VCL_OutputPin);
-     Temp.Dispose();
+     OldValue.Dispose();
    }
    }
    private SourcePin __m_VCL_OutputPin;
@@ -90,11 +90,11 @@ public class DelayLine : CommonFilter
    }
    set
    {
-     SinkPin Temp = InputPin;
-     Pin.OWPinDeleted(Temp);
+     SinkPin OldValue = InputPin;
+     Pin.OWPinDeleted(OldValue);
      __m_VCL_InputPin = new SinkPin(this, "InputPin", value);
      Pin.OWPinRegister(__m_VCL_InputPin);
-     Temp.Dispose();
+     OldValue.Dispose();
    }
    }
    private SinkPin __m_VCL_InputPin;
@@ -112,10 +112,10 @@ public class DelayLine : CommonFilter
    {
      // The old DelayValue is detached from the child list before its replacement is created. It is
      // disposed only after that, so the replacement never shares the child slot with it.
-     IDisposable Temp = __m_VCL_DelayValue;
+     IDisposable OldValue = __m_VCL_DelayValue;
      Remove_VCL_Child(__m_VCL_DelayValue);
      __m_VCL_DelayValue = new DelayValue(this, "DelayValue", value);
-     VclProperty.DisposeElement<IDisposable>(ref Temp);
+     VclProperty.DisposeElement<IDisposable>(ref OldValue);
    }
    }
    private DelayValue __m_VCL_DelayValue;
@@ -196,8 +196,7 @@ public class DelayLine : CommonFilter
    }
    protected new void _VCL_InitializeDefaults(bool FormInitSection, bool Opened)
    {
-     IntPtr Temp;
-     Temp = DelayLine._LoadVCLLibrary_();
+     _LoadVCLLibrary_();
      if(!(Opened))
        OpenVcl("TSLDelayLine", FormInitSection, (m_FromDesignMode) || (m_InUpdate == 0), false);
      // The base must finish first so the native instance exists before the pins and DelayValue
@@ -213,10 +212,10 @@ public class DelayLine : CommonFilter
      Pin.OWPinRegister(__m_VCL_InputPin);
      // DelayValue is replaced in the same order as in its setter: detach the old child, create the
      // new one, then dispose the old one.
-     IDisposable Temp2 = __m_VCL_DelayValue;
+     IDisposable OldValue = __m_VCL_DelayValue;
      Remove_VCL_Child(__m_VCL_DelayValue);
      __m_VCL_DelayValue = new DelayValue(this, "DelayValue");
-     VclProperty.DisposeElement<IDisposable>(ref Temp2);
+     VclProperty.DisposeElement<IDisposable>(ref OldValue);
    }
    ~DelayLine()
    {

@@ -115,11 +115,11 @@ public class FourierBaseComponent : FourierComponent
    }
    set
    {
-     SinkPin Temp = InputPin;
-     Pin.OWPinDeleted(Temp);
+     SinkPin OldValue = InputPin;
+     Pin.OWPinDeleted(OldValue);
      __m_VCL_InputPin = new SinkPin(this, "InputPin", value);
      Pin.OWPinRegister(__m_VCL_InputPin);
-     Temp.Dispose();
+     OldValue.Dispose();
    }
    }
    private SinkPin __m_VCL_InputPin;
@@ -135,11 +135,11 @@ public class FourierBaseComponent : FourierComponent
    }
    set
    {
-     SourcePin Temp = OutputPin;
-     Pin.OWPinDeleted(Temp);
+     SourcePin OldValue = OutputPin;
+     Pin.OWPinDeleted(OldValue);
      __m_VCL_OutputPin = new SourcePin(this, "OutputPin", value);
      Pin.OWPinRegister(__m_VCL_OutputPin);
-     Temp.Dispose();
+     OldValue.Dispose();
    }
    }
    private SourcePin __m_VCL_OutputPin;
@@ -155,11 +155,11 @@ public class FourierBaseComponent : FourierComponent
    }
    set
    {
-     SourcePin Temp = SpectrumOutputPin;
-     Pin.OWPinDeleted(Temp);
+     SourcePin OldValue = SpectrumOutputPin;
+     Pin.OWPinDeleted(OldValue);
      __m_VCL_SpectrumOutputPin = new SourcePin(this, "SpectrumOutputPin", value);
      Pin.OWPinRegister(__m_VCL_SpectrumOutputPin);
-     Temp.Dispose();
+     OldValue.Dispose();
    }
    }
    private SourcePin __m_VCL_SpectrumOutputPin;
@@ -190,15 +190,15 @@ public class FourierBaseComponent : FourierComponent
    {
      if(__VCL_TMP_Storage__ == null)
      {
-       __T_VCL_TMP_STORAGE__ Temp = new __T_VCL_TMP_STORAGE__();
+       __T_VCL_TMP_STORAGE__ TempStore = new __T_VCL_TMP_STORAGE__();
        // With no handle, reading Alpha would fall back to its default, so nothing is copied and
        // the default is not stored as if it had been set.
        if(IntPtr.Zero != Get_Own_Handle())
        {
-         Temp.Alpha.Set(Alpha);
-         Temp.IgnoreDC.Set(IgnoreDC);
+         TempStore.Alpha.Set(Alpha);
+         TempStore.IgnoreDC.Set(IgnoreDC);
        }
-       __VCL_TMP_Storage__ = Temp;
+       __VCL_TMP_Storage__ = TempStore;
      }
      base.VCL_PopulateStorage(InvalidateHandle);
    }
@@ -208,8 +208,7 @@ public class FourierBaseComponent : FourierComponent
    /// </summary>
    public override void VCL_PopulateFromStorage()
    {
-     IntPtr Temp = Get_Own_Handle();
-     if((Temp != IntPtr.Zero) && (__VCL_TMP_Storage__ != null))
+     if((Get_Own_Handle() != IntPtr.Zero) && (__VCL_TMP_Storage__ != null))
      {
        // The storage is cleared before the properties are assigned. Otherwise the setters would
        // write back into the storage and the native instance would never get the values.

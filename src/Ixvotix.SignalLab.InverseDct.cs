@@ -83,8 +83,7 @@ public class InverseDct : CommonRealFilter
    }
    protected new void _VCL_InitializeDefaults(bool FormInitSection, bool Opened)
    {
-     IntPtr Temp;
-     Temp = InverseDct._LoadVCLLibrary_();
+     _LoadVCLLibrary_();
      if(!(Opened))
        OpenVcl("TSLInverseDct", FormInitSection, (m_FromDesignMode) || (m_InUpdate == 0), false);
      // Opened is true here because this level has already opened the native instance; the base

@@ -43,8 +43,7 @@ namespace Ixvotix.SignalLab {
             base.VCL_PopulateStorage(InvalidateHandle);
         }
         public override void VCL_PopulateFromStorage() {
-            nint handle = this.Get_Own_Handle();
-            if (handle != System.IntPtr.Zero && __VCL_TMP_Storage__ != null) {
+            if (this.Get_Own_Handle() != System.IntPtr.Zero && __VCL_TMP_Storage__ != null) {
                 Repack.__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
                 // Storage must be cleared before the assignment below. Otherwise the BufferSize
                 // setter would see non-null storage and write the value back into it instead of

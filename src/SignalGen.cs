@@ -41,8 +41,7 @@ namespace Ixvotix.SignalLab {
             base.VCL_PopulateStorage(InvalidateHandle);
         }
         public override void VCL_PopulateFromStorage() {
-            nint handle = this.Get_Own_Handle();
-            if (handle != System.IntPtr.Zero && __VCL_TMP_Storage__ != null) {
+            if (this.Get_Own_Handle() != System.IntPtr.Zero && __VCL_TMP_Storage__ != null) {
                 SignalGen.__T_VCL_TMP_STORAGE__ storage = __VCL_TMP_Storage__;
                 // Cleared before the assignments below so that each setter goes to native code
                 // rather than back into storage.
