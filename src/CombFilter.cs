@@ -96,7 +96,7 @@ public class CombFilter : CommonRealFilter
 	protected double __VCL_Getter_Coefficient( double _default_value_ ) 
 	{ 
 		if( ( __VCL_TMP_Storage__ != null ) && __VCL_TMP_Storage__.Coefficient.IsAssigned() )
-			return (double)__VCL_TMP_Storage__.Coefficient.Get();
+			return __VCL_TMP_Storage__.Coefficient.Get();
 
 		return Get_Own_Handle() != IntPtr.Zero ? LocalImports.CombFilter.SLCombFilter_o_TSLCombFilter_o_GetProperty_o_Coefficient( Get_Own_Handle() ) : _default_value_;
 	}
@@ -130,7 +130,7 @@ public class CombFilter : CommonRealFilter
 	protected uint __VCL_Getter_Delay( uint _default_value_ ) 
 	{ 
 		if( ( __VCL_TMP_Storage__ != null ) && __VCL_TMP_Storage__.Delay.IsAssigned() )
-			return (uint)__VCL_TMP_Storage__.Delay.Get();
+			return __VCL_TMP_Storage__.Delay.Get();
 
 		return Get_Own_Handle() != IntPtr.Zero ? LocalImports.CombFilter.SLCombFilter_o_TSLCombFilter_o_GetProperty_o_Delay( Get_Own_Handle() ) : _default_value_;
 	}
@@ -164,7 +164,7 @@ public class CombFilter : CommonRealFilter
 	protected Ixvotix.SignalLab.CombFeed __VCL_Getter_Feed( Ixvotix.SignalLab.CombFeed _default_value_ ) 
 	{ 
 		if( __VCL_TMP_Storage__ != null )
-			return (Ixvotix.SignalLab.CombFeed)__VCL_TMP_Storage__.Feed.Get();
+			return __VCL_TMP_Storage__.Feed.Get();
 
 		return Get_Own_Handle() != IntPtr.Zero ? LocalImports.CombFilter.SLCombFilter_o_TSLCombFilter_o_GetProperty_o_Feed( Get_Own_Handle() ) : _default_value_;
 	}
@@ -219,7 +219,7 @@ public class CombFilter : CommonRealFilter
 		if( start_index >= enums.Length )
 			return;
 
-		Feed = (Ixvotix.SignalLab.CombFeed)( enums[ start_index + 0 ] ); 
+		Feed = (Ixvotix.SignalLab.CombFeed)( enums[ start_index ] ); 
 		base.SetEnumsData( enums, start_index + 1 );
 	}
 
@@ -240,7 +240,7 @@ public class CombFilter : CommonRealFilter
 	}
 
 	#region Public Constructor
-	public CombFilter() : base( null, (System.ComponentModel.IComponent)(null), true )
+	public CombFilter() : base( null, null, true )
 	{
 		_VCL_InitializeDefaults( false, false );
 	}
@@ -252,14 +252,14 @@ public class CombFilter : CommonRealFilter
 		--m_InUpdate;
 	}
 
-	public CombFilter( System.ComponentModel.IContainer container ) : base( container, (System.ComponentModel.IComponent)(null), false )
+	public CombFilter( System.ComponentModel.IContainer container ) : base( container, null, false )
 	{
 		++m_InUpdate;
 		_VCL_InitializeDefaults( container != null, false );
 		--m_InUpdate;
 	}
 
-	public CombFilter( bool FormInitSection ) : base( null, (System.ComponentModel.IComponent)(null), false )
+	public CombFilter( bool FormInitSection ) : base( null, null, false )
 	{
 		_VCL_InitializeDefaults( FormInitSection, false );
 	}

@@ -108,7 +108,7 @@ public class ComplexToReal : BasicComplexInputFilter
 	#endregion Overrides
 
 	#region Public Constructor
-	public ComplexToReal() : base( null, (System.ComponentModel.IComponent)(null), true )
+	public ComplexToReal() : base( null, null, true )
 	{
 		_VCL_InitializeDefaults( false, false );
 	}
@@ -120,14 +120,14 @@ public class ComplexToReal : BasicComplexInputFilter
 		--m_InUpdate;
 	}
 
-	public ComplexToReal( System.ComponentModel.IContainer container ) : base( container, (System.ComponentModel.IComponent)(null), false )
+	public ComplexToReal( System.ComponentModel.IContainer container ) : base( container, null, false )
 	{
 		++m_InUpdate;
 		_VCL_InitializeDefaults( container != null, false );
 		--m_InUpdate;
 	}
 
-	public ComplexToReal( bool FormInitSection ) : base( null, (System.ComponentModel.IComponent)(null), false )
+	public ComplexToReal( bool FormInitSection ) : base( null, null, false )
 	{
 		_VCL_InitializeDefaults( FormInitSection, false );
 	}

@@ -98,7 +98,7 @@ public class Conjugate : CommonComplexFilter
 		// Storage wins over the native value, so reads return buffered writes even after a handle
 		// appears, until the storage is replayed.
 		if( __VCL_TMP_Storage__ != null )
-			return (bool)__VCL_TMP_Storage__.Flip.Get();
+			return __VCL_TMP_Storage__.Flip.Get();
 
 		// With no storage and no handle, the declared default false is returned.
 		return Get_Own_Handle() != IntPtr.Zero ? LocalImports.Conjugate.SLConjugate_o_TSLConjugate_o_GetProperty_o_Flip( Get_Own_Handle() ) : _default_value_;
@@ -122,7 +122,7 @@ public class Conjugate : CommonComplexFilter
 	}
 
 	#region Public Constructor
-	public Conjugate() : base( null, (System.ComponentModel.IComponent)(null), true )
+	public Conjugate() : base( null, null, true )
 	{
 		_VCL_InitializeDefaults( false, false );
 	}
@@ -138,14 +138,14 @@ public class Conjugate : CommonComplexFilter
 		--m_InUpdate;
 	}
 
-	public Conjugate( System.ComponentModel.IContainer container ) : base( container, (System.ComponentModel.IComponent)(null), false )
+	public Conjugate( System.ComponentModel.IContainer container ) : base( container, null, false )
 	{
 		++m_InUpdate;
 		_VCL_InitializeDefaults( container != null, false );
 		--m_InUpdate;
 	}
 
-	public Conjugate( bool FormInitSection ) : base( null, (System.ComponentModel.IComponent)(null), false )
+	public Conjugate( bool FormInitSection ) : base( null, null, false )
 	{
 		_VCL_InitializeDefaults( FormInitSection, false );
 	}

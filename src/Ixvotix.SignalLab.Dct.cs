@@ -46,11 +46,11 @@ public class Dct : CommonRealFilter
          VCL_DestroyIntStorge();
      }
    }
-   public Dct(): base((IContainer)null, (IComponent)null, true)
+   public Dct(): base(null, null, true)
    {
      _VCL_InitializeDefaults(false, false);
    }
-   public Dct(IComponent root): base((IContainer)null, root, false)
+   public Dct(IComponent root): base(null, root, false)
    {
      // Raising m_InUpdate makes the last OpenVcl flag false unless in design mode, and blocks
      // MakeVCLInstance from re-creating the instance during construction.
@@ -58,17 +58,17 @@ public class Dct : CommonRealFilter
      _VCL_InitializeDefaults(root != null, false);
      --m_InUpdate;
    }
-   public Dct(IContainer container): base(container, (IComponent)null, false)
+   public Dct(IContainer container): base(container, null, false)
    {
      ++m_InUpdate;
      _VCL_InitializeDefaults(container != null, false);
      --m_InUpdate;
    }
-   public Dct(bool FormInitSection): base((IContainer)null, (IComponent)null, false)
+   public Dct(bool FormInitSection): base(null, null, false)
    {
      _VCL_InitializeDefaults(FormInitSection, false);
    }
-   public Dct(IComponent root, bool FormInitSection): base((IContainer)null, root, false)
+   public Dct(IComponent root, bool FormInitSection): base(null, root, false)
    {
      ++m_InLayerUpdate;
      _VCL_InitializeDefaults(root != null, false);

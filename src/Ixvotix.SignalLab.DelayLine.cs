@@ -159,27 +159,27 @@ public class DelayLine : CommonFilter
    /// The parameterless constructor does not raise m_InUpdate, so OpenVcl is asked to create the
    /// native instance immediately.
    /// </summary>
-   public DelayLine(): base((IContainer)null, (IComponent)null, true)
+   public DelayLine(): base(null, null, true)
    {
      _VCL_InitializeDefaults(false, false);
    }
-   public DelayLine(IComponent root): base((IContainer)null, root, false)
+   public DelayLine(IComponent root): base(null, root, false)
    {
      ++m_InUpdate;
      _VCL_InitializeDefaults(root != null, false);
      --m_InUpdate;
    }
-   public DelayLine(IContainer container): base(container, (IComponent)null, false)
+   public DelayLine(IContainer container): base(container, null, false)
    {
      ++m_InUpdate;
      _VCL_InitializeDefaults(container != null, false);
      --m_InUpdate;
    }
-   public DelayLine(bool FormInitSection): base((IContainer)null, (IComponent)null, false)
+   public DelayLine(bool FormInitSection): base(null, null, false)
    {
      _VCL_InitializeDefaults(FormInitSection, false);
    }
-   public DelayLine(IComponent root, bool FormInitSection): base((IContainer)null, root, false)
+   public DelayLine(IComponent root, bool FormInitSection): base(null, root, false)
    {
      // This overload raises m_InLayerUpdate instead of m_InUpdate, so the last OpenVcl flag is
      // true and MakeVCLInstance is not blocked during construction.

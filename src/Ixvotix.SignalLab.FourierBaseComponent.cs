@@ -31,27 +31,27 @@ public class FourierComponent : BasicThreadedFilter
    /// Calls the base initialization directly because this level has no native class of its own to
    /// open.
    /// </summary>
-   public FourierComponent(): base((IContainer)null, (IComponent)null, true)
+   public FourierComponent(): base(null, null, true)
    {
      base._VCL_InitializeDefaults(false, false);
    }
-   public FourierComponent(IComponent root): base((IContainer)null, root, false)
+   public FourierComponent(IComponent root): base(null, root, false)
    {
      ++m_InUpdate;
      base._VCL_InitializeDefaults(root != null, false);
      --m_InUpdate;
    }
-   public FourierComponent(IContainer container): base(container, (IComponent)null, false)
+   public FourierComponent(IContainer container): base(container, null, false)
    {
      ++m_InUpdate;
      base._VCL_InitializeDefaults(container != null, false);
      --m_InUpdate;
    }
-   public FourierComponent(bool FormInitSection): base((IContainer)null, (IComponent)null, false)
+   public FourierComponent(bool FormInitSection): base(null, null, false)
    {
      base._VCL_InitializeDefaults(FormInitSection, false);
    }
-   public FourierComponent(IComponent root, bool FormInitSection): base((IContainer)null, root, false)
+   public FourierComponent(IComponent root, bool FormInitSection): base(null, root, false)
    {
      ++m_InLayerUpdate;
      base._VCL_InitializeDefaults(root != null, false);
@@ -313,27 +313,27 @@ public class FourierBaseComponent : FourierComponent
      __VCL_TMP_Storage__ = null;
      base.VCL_DestroyIntStorge();
    }
-   public FourierBaseComponent(): base((IContainer)null, (IComponent)null, true)
+   public FourierBaseComponent(): base(null, null, true)
    {
      _VCL_InitializeDefaults(false, false);
    }
-   public FourierBaseComponent(IComponent root): base((IContainer)null, root, false)
+   public FourierBaseComponent(IComponent root): base(null, root, false)
    {
      ++m_InUpdate;
      _VCL_InitializeDefaults(root != null, false);
      --m_InUpdate;
    }
-   public FourierBaseComponent(IContainer container): base(container, (IComponent)null, false)
+   public FourierBaseComponent(IContainer container): base(container, null, false)
    {
      ++m_InUpdate;
      _VCL_InitializeDefaults(container != null, false);
      --m_InUpdate;
    }
-   public FourierBaseComponent(bool FormInitSection): base((IContainer)null, (IComponent)null, false)
+   public FourierBaseComponent(bool FormInitSection): base(null, null, false)
    {
      _VCL_InitializeDefaults(FormInitSection, false);
    }
-   public FourierBaseComponent(IComponent root, bool FormInitSection): base((IContainer)null, root, false)
+   public FourierBaseComponent(IComponent root, bool FormInitSection): base(null, root, false)
    {
      ++m_InLayerUpdate;
      _VCL_InitializeDefaults(root != null, false);

@@ -46,11 +46,11 @@ public class InverseDct : CommonRealFilter
          VCL_DestroyIntStorge();
      }
    }
-   public InverseDct(): base((IContainer)null, (IComponent)null, true)
+   public InverseDct(): base(null, null, true)
    {
      _VCL_InitializeDefaults(false, false);
    }
-   public InverseDct(IComponent root): base((IContainer)null, root, false)
+   public InverseDct(IComponent root): base(null, root, false)
    {
      // Held above zero so OpenVcl gets false for its last flag outside design mode, and
      // MakeVCLInstance stays idle until construction ends.
@@ -58,17 +58,17 @@ public class InverseDct : CommonRealFilter
      _VCL_InitializeDefaults(root != null, false);
      --m_InUpdate;
    }
-   public InverseDct(IContainer container): base(container, (IComponent)null, false)
+   public InverseDct(IContainer container): base(container, null, false)
    {
      ++m_InUpdate;
      _VCL_InitializeDefaults(container != null, false);
      --m_InUpdate;
    }
-   public InverseDct(bool FormInitSection): base((IContainer)null, (IComponent)null, false)
+   public InverseDct(bool FormInitSection): base(null, null, false)
    {
      _VCL_InitializeDefaults(FormInitSection, false);
    }
-   public InverseDct(IComponent root, bool FormInitSection): base((IContainer)null, root, false)
+   public InverseDct(IComponent root, bool FormInitSection): base(null, root, false)
    {
      ++m_InLayerUpdate;
      _VCL_InitializeDefaults(root != null, false);

@@ -27,25 +27,25 @@ namespace Ixvotix.SignalLab {
                 }
             }
         }
-        public RMSMeter() : base((System.ComponentModel.IContainer)null, (System.ComponentModel.IComponent)null, true) {
+        public RMSMeter() : base(null, null, true) {
             _VCL_InitializeDefaults(false, false);
         }
-        public RMSMeter(System.ComponentModel.IComponent root) : base((System.ComponentModel.IContainer)null, root, false) {
+        public RMSMeter(System.ComponentModel.IComponent root) : base(null, root, false) {
             // While m_InUpdate is raised, OpenVcl receives false for its third argument unless in
             // design mode.
             m_InUpdate++;
             _VCL_InitializeDefaults(!(root == null), false);
             m_InUpdate--;
         }
-        public RMSMeter(System.ComponentModel.IContainer container) : base(container, (System.ComponentModel.IComponent)null, false) {
+        public RMSMeter(System.ComponentModel.IContainer container) : base(container, null, false) {
             m_InUpdate++;
             _VCL_InitializeDefaults(!(container == null), false);
             m_InUpdate--;
         }
-        public RMSMeter(bool FormInitSection) : base((System.ComponentModel.IContainer)null, (System.ComponentModel.IComponent)null, false) {
+        public RMSMeter(bool FormInitSection) : base(null, null, false) {
             _VCL_InitializeDefaults(FormInitSection, false);
         }
-        public RMSMeter(System.ComponentModel.IComponent root, bool FormInitSection) : base((System.ComponentModel.IContainer)null, root, false) {
+        public RMSMeter(System.ComponentModel.IComponent root, bool FormInitSection) : base(null, root, false) {
             m_InLayerUpdate++;
             _VCL_InitializeDefaults(!(root == null), false);
             m_InLayerUpdate--;

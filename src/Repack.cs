@@ -69,10 +69,10 @@ namespace Ixvotix.SignalLab {
                 // The previous pin is kept until the new one is built and registered, so it is
                 // disposed only after the replacement is in place.
                 OpenWire.Proxy.SourcePin oldPin = OutputPin;
-                OpenWire.Proxy.Pin.OWPinDeleted((OpenWire.Proxy.Pin)oldPin);
-                __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin((Vcl.IPinContainer)this, "OutputPin", value);
-                OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)__m_VCL_OutputPin);
-                ((OpenWire.DisposableBase)oldPin).Dispose();
+                OpenWire.Proxy.Pin.OWPinDeleted(oldPin);
+                __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin(this, "OutputPin", value);
+                OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_OutputPin);
+                oldPin.Dispose();
             }
         }
         [System.ComponentModel.Category("OpenWire")]
@@ -86,10 +86,10 @@ namespace Ixvotix.SignalLab {
             set {
                 // Same replace-then-dispose order as OutputPin.
                 OpenWire.Proxy.SinkPin oldPin = InputPin;
-                OpenWire.Proxy.Pin.OWPinDeleted((OpenWire.Proxy.Pin)oldPin);
-                __m_VCL_InputPin = new OpenWire.Proxy.SinkPin((Vcl.IPinContainer)this, "InputPin", value);
-                OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)__m_VCL_InputPin);
-                ((OpenWire.DisposableBase)oldPin).Dispose();
+                OpenWire.Proxy.Pin.OWPinDeleted(oldPin);
+                __m_VCL_InputPin = new OpenWire.Proxy.SinkPin(this, "InputPin", value);
+                OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_InputPin);
+                oldPin.Dispose();
             }
         }
         [System.ComponentModel.Editor("Ixvotix.Design.SignalLab.LocalPropertyEditor, Ixvotix.SignalLab.Design", typeof(System.Drawing.Design.UITypeEditor))]
@@ -128,13 +128,13 @@ namespace Ixvotix.SignalLab {
             return _default_value_;
         }
         public override void _VCL_RegisterPins() {
-            OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)__m_VCL_OutputPin);
-            OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)__m_VCL_InputPin);
+            OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_OutputPin);
+            OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_InputPin);
             base._VCL_RegisterPins();
         }
         public override void _VCL_UnRegisterPins() {
-            OpenWire.Proxy.Pin.OWPinDeleted((OpenWire.Proxy.Pin)__m_VCL_OutputPin);
-            OpenWire.Proxy.Pin.OWPinDeleted((OpenWire.Proxy.Pin)__m_VCL_InputPin);
+            OpenWire.Proxy.Pin.OWPinDeleted(__m_VCL_OutputPin);
+            OpenWire.Proxy.Pin.OWPinDeleted(__m_VCL_InputPin);
             base._VCL_UnRegisterPins();
         }
         public override void VCL_DestroyIntStorge() {
@@ -149,29 +149,29 @@ namespace Ixvotix.SignalLab {
             if (m_InUpdate == 0) {
                 _VCL_InitializeDefaults(false, false);
                 if (!FromAddRange) {
-                    ((Vcl.VclComponent)this).VCL_DestroyIntStorge();
+                    VCL_DestroyIntStorge();
                 }
             }
         }
-        public Repack() : base((System.ComponentModel.IContainer)null, (System.ComponentModel.IComponent)null, true) {
+        public Repack() : base(null, null, true) {
             _VCL_InitializeDefaults(false, false);
         }
-        public Repack(System.ComponentModel.IComponent root) : base((System.ComponentModel.IContainer)null, root, false) {
+        public Repack(System.ComponentModel.IComponent root) : base(null, root, false) {
             // The update counter is raised so OpenVcl receives false for its third argument unless
             // in design mode.
             m_InUpdate++;
             _VCL_InitializeDefaults(!(root == null), false);
             m_InUpdate--;
         }
-        public Repack(System.ComponentModel.IContainer container) : base(container, (System.ComponentModel.IComponent)null, false) {
+        public Repack(System.ComponentModel.IContainer container) : base(container, null, false) {
             m_InUpdate++;
             _VCL_InitializeDefaults(!(container == null), false);
             m_InUpdate--;
         }
-        public Repack(bool FormInitSection) : base((System.ComponentModel.IContainer)null, (System.ComponentModel.IComponent)null, false) {
+        public Repack(bool FormInitSection) : base(null, null, false) {
             _VCL_InitializeDefaults(FormInitSection, false);
         }
-        public Repack(System.ComponentModel.IComponent root, bool FormInitSection) : base((System.ComponentModel.IContainer)null, root, false) {
+        public Repack(System.ComponentModel.IComponent root, bool FormInitSection) : base(null, root, false) {
             // Only the layer counter changes here, so m_InUpdate and the OpenVcl flag are
             // unaffected.
             m_InLayerUpdate++;
@@ -194,11 +194,11 @@ namespace Ixvotix.SignalLab {
             }
             base._VCL_InitializeDefaults(FormInitSection, true);
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>(ref __m_VCL_OutputPin);
-            __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin((Vcl.IPinContainer)this, "OutputPin");
-            OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)__m_VCL_OutputPin);
+            __m_VCL_OutputPin = new OpenWire.Proxy.SourcePin(this, "OutputPin");
+            OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_OutputPin);
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref __m_VCL_InputPin);
-            __m_VCL_InputPin = new OpenWire.Proxy.SinkPin((Vcl.IPinContainer)this, "InputPin");
-            OpenWire.Proxy.Pin.OWPinRegister((OpenWire.Proxy.Pin)__m_VCL_InputPin);
+            __m_VCL_InputPin = new OpenWire.Proxy.SinkPin(this, "InputPin");
+            OpenWire.Proxy.Pin.OWPinRegister(__m_VCL_InputPin);
         }
         ~Repack() {
             this.Dispose(false);
@@ -208,10 +208,10 @@ namespace Ixvotix.SignalLab {
         /// base teardown runs.
         /// </summary>
         protected override void __INT_Disposed(bool disposing) {
-            OpenWire.Proxy.Pin.OWPinDeleted((OpenWire.Proxy.Pin)__m_VCL_OutputPin);
-            ((OpenWire.DisposableBase)__m_VCL_OutputPin).Dispose();
-            OpenWire.Proxy.Pin.OWPinDeleted((OpenWire.Proxy.Pin)__m_VCL_InputPin);
-            ((OpenWire.DisposableBase)__m_VCL_InputPin).Dispose();
+            OpenWire.Proxy.Pin.OWPinDeleted(__m_VCL_OutputPin);
+            __m_VCL_OutputPin.Dispose();
+            OpenWire.Proxy.Pin.OWPinDeleted(__m_VCL_InputPin);
+            __m_VCL_InputPin.Dispose();
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SourcePin>(ref __m_VCL_OutputPin);
             Vcl.VclProperty.DisposeElement<OpenWire.Proxy.SinkPin>(ref __m_VCL_InputPin);
             base.__INT_Disposed(disposing);

@@ -283,7 +283,7 @@ namespace Ixvotix.SignalLab {
             int[] result = new int[count];
             bool allDefault = true;
             result[0] = (int)this.SignalType;
-            if ((int)this.SignalType != 0) {
+            if (this.SignalType != Ixvotix.SignalLab.SignalType.Tone) {
                 allDefault = false;
             }
             if (baseData == null) {
@@ -317,29 +317,29 @@ namespace Ixvotix.SignalLab {
             if (m_InUpdate == 0) {
                 _VCL_InitializeDefaults(false, false);
                 if (!FromAddRange) {
-                    ((Vcl.VclComponent)this).VCL_DestroyIntStorge();
+                    VCL_DestroyIntStorge();
                 }
             }
         }
-        public SignalGen() : base((System.ComponentModel.IContainer)null, (System.ComponentModel.IComponent)null, true) {
+        public SignalGen() : base(null, null, true) {
             _VCL_InitializeDefaults(false, false);
         }
-        public SignalGen(System.ComponentModel.IComponent root) : base((System.ComponentModel.IContainer)null, root, false) {
+        public SignalGen(System.ComponentModel.IComponent root) : base(null, root, false) {
             // While m_InUpdate is raised, OpenVcl receives false for its third argument unless in
             // design mode.
             m_InUpdate++;
             _VCL_InitializeDefaults(!(root == null), false);
             m_InUpdate--;
         }
-        public SignalGen(System.ComponentModel.IContainer container) : base(container, (System.ComponentModel.IComponent)null, false) {
+        public SignalGen(System.ComponentModel.IContainer container) : base(container, null, false) {
             m_InUpdate++;
             _VCL_InitializeDefaults(!(container == null), false);
             m_InUpdate--;
         }
-        public SignalGen(bool FormInitSection) : base((System.ComponentModel.IContainer)null, (System.ComponentModel.IComponent)null, false) {
+        public SignalGen(bool FormInitSection) : base(null, null, false) {
             _VCL_InitializeDefaults(FormInitSection, false);
         }
-        public SignalGen(System.ComponentModel.IComponent root, bool FormInitSection) : base((System.ComponentModel.IContainer)null, root, false) {
+        public SignalGen(System.ComponentModel.IComponent root, bool FormInitSection) : base(null, root, false) {
             m_InLayerUpdate++;
             _VCL_InitializeDefaults(!(root == null), false);
             m_InLayerUpdate--;
