@@ -84,8 +84,8 @@ public class Dct : CommonRealFilter
    protected new void _VCL_InitializeDefaults(bool FormInitSection, bool Opened)
    {
      _LoadVCLLibrary_();
-     if(!(Opened))
-       OpenVcl("TSLDct", FormInitSection, (m_FromDesignMode) || (m_InUpdate == 0), false);
+     if(!Opened)
+       OpenVcl("TSLDct", FormInitSection, m_FromDesignMode || m_InUpdate == 0, false);
      // Passing true tells the base that the native instance is already open, so it is opened only
      // once per call.
      base._VCL_InitializeDefaults(FormInitSection, true);

@@ -197,8 +197,8 @@ public class DelayLine : CommonFilter
    protected new void _VCL_InitializeDefaults(bool FormInitSection, bool Opened)
    {
      _LoadVCLLibrary_();
-     if(!(Opened))
-       OpenVcl("TSLDelayLine", FormInitSection, (m_FromDesignMode) || (m_InUpdate == 0), false);
+     if(!Opened)
+       OpenVcl("TSLDelayLine", FormInitSection, m_FromDesignMode || m_InUpdate == 0, false);
      // The base must finish first so the native instance exists before the pins and DelayValue
      // bound to it are created.
      base._VCL_InitializeDefaults(FormInitSection, true);

@@ -238,7 +238,7 @@ public class FourierBaseComponent : FourierComponent
      // kept and not sent to a null handle.
      if((Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
        __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-     if((__VCL_TMP_Storage__ != null))
+     if(__VCL_TMP_Storage__ != null)
        __VCL_TMP_Storage__.Alpha.Set(value);
      else
        LocalImports.FourierBaseComponent.SLFourier_o_TSLFourierBaseComponent_o_SetProperty_o_Alpha(Get_Own_Handle(), value);
@@ -275,7 +275,7 @@ public class FourierBaseComponent : FourierComponent
      // native setter.
      if((Get_Own_Handle() == IntPtr.Zero) && (__VCL_TMP_Storage__ == null))
        __VCL_TMP_Storage__ = new __T_VCL_TMP_STORAGE__();
-     if((__VCL_TMP_Storage__ != null))
+     if(__VCL_TMP_Storage__ != null)
        __VCL_TMP_Storage__.IgnoreDC.Set(value);
      else
        LocalImports.FourierBaseComponent.SLFourier_o_TSLFourierBaseComponent_o_SetProperty_o_IgnoreDC(Get_Own_Handle(), value);

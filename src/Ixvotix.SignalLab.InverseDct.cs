@@ -84,8 +84,8 @@ public class InverseDct : CommonRealFilter
    protected new void _VCL_InitializeDefaults(bool FormInitSection, bool Opened)
    {
      _LoadVCLLibrary_();
-     if(!(Opened))
-       OpenVcl("TSLInverseDct", FormInitSection, (m_FromDesignMode) || (m_InUpdate == 0), false);
+     if(!Opened)
+       OpenVcl("TSLInverseDct", FormInitSection, m_FromDesignMode || m_InUpdate == 0, false);
      // Opened is true here because this level has already opened the native instance; the base
      // must not open it again.
      base._VCL_InitializeDefaults(FormInitSection, true);

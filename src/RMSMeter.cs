@@ -34,12 +34,12 @@ namespace Ixvotix.SignalLab {
             // While m_InUpdate is raised, OpenVcl receives false for its third argument unless in
             // design mode.
             m_InUpdate++;
-            _VCL_InitializeDefaults(!(root == null), false);
+            _VCL_InitializeDefaults(root != null, false);
             m_InUpdate--;
         }
         public RMSMeter(System.ComponentModel.IContainer container) : base(container, null, false) {
             m_InUpdate++;
-            _VCL_InitializeDefaults(!(container == null), false);
+            _VCL_InitializeDefaults(container != null, false);
             m_InUpdate--;
         }
         public RMSMeter(bool FormInitSection) : base(null, null, false) {
@@ -47,7 +47,7 @@ namespace Ixvotix.SignalLab {
         }
         public RMSMeter(System.ComponentModel.IComponent root, bool FormInitSection) : base(null, root, false) {
             m_InLayerUpdate++;
-            _VCL_InitializeDefaults(!(root == null), false);
+            _VCL_InitializeDefaults(root != null, false);
             m_InLayerUpdate--;
         }
         protected RMSMeter(System.ComponentModel.IContainer container, System.ComponentModel.IComponent root, bool from_default) : base(container, root, from_default) {

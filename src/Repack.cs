@@ -25,7 +25,7 @@ namespace Ixvotix.SignalLab {
         public static void ____ForceInit____() {
         }
         public override bool Get_Has_Storage() {
-            return !(__VCL_TMP_Storage__ == null);
+            return __VCL_TMP_Storage__ != null;
         }
         /// <summary>
         /// Snapshots the native BufferSize into temporary storage, but only when a handle exists.
@@ -160,12 +160,12 @@ namespace Ixvotix.SignalLab {
             // The update counter is raised so OpenVcl receives false for its third argument unless
             // in design mode.
             m_InUpdate++;
-            _VCL_InitializeDefaults(!(root == null), false);
+            _VCL_InitializeDefaults(root != null, false);
             m_InUpdate--;
         }
         public Repack(System.ComponentModel.IContainer container) : base(container, null, false) {
             m_InUpdate++;
-            _VCL_InitializeDefaults(!(container == null), false);
+            _VCL_InitializeDefaults(container != null, false);
             m_InUpdate--;
         }
         public Repack(bool FormInitSection) : base(null, null, false) {
@@ -175,7 +175,7 @@ namespace Ixvotix.SignalLab {
             // Only the layer counter changes here, so m_InUpdate and the OpenVcl flag are
             // unaffected.
             m_InLayerUpdate++;
-            _VCL_InitializeDefaults(!(root == null), false);
+            _VCL_InitializeDefaults(root != null, false);
             m_InLayerUpdate--;
         }
         protected Repack(System.ComponentModel.IContainer container, System.ComponentModel.IComponent root, bool from_default) : base(container, root, from_default) {

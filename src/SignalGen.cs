@@ -19,7 +19,7 @@ namespace Ixvotix.SignalLab {
         public static void ____ForceInit____() {
         }
         public override bool Get_Has_Storage() {
-            return !(__VCL_TMP_Storage__ == null);
+            return __VCL_TMP_Storage__ != null;
         }
         /// <summary>
         /// Copies the current native values only when a handle exists. With no handle the storage
@@ -328,12 +328,12 @@ namespace Ixvotix.SignalLab {
             // While m_InUpdate is raised, OpenVcl receives false for its third argument unless in
             // design mode.
             m_InUpdate++;
-            _VCL_InitializeDefaults(!(root == null), false);
+            _VCL_InitializeDefaults(root != null, false);
             m_InUpdate--;
         }
         public SignalGen(System.ComponentModel.IContainer container) : base(container, null, false) {
             m_InUpdate++;
-            _VCL_InitializeDefaults(!(container == null), false);
+            _VCL_InitializeDefaults(container != null, false);
             m_InUpdate--;
         }
         public SignalGen(bool FormInitSection) : base(null, null, false) {
@@ -341,7 +341,7 @@ namespace Ixvotix.SignalLab {
         }
         public SignalGen(System.ComponentModel.IComponent root, bool FormInitSection) : base(null, root, false) {
             m_InLayerUpdate++;
-            _VCL_InitializeDefaults(!(root == null), false);
+            _VCL_InitializeDefaults(root != null, false);
             m_InLayerUpdate--;
         }
         protected SignalGen(System.ComponentModel.IContainer container, System.ComponentModel.IComponent root, bool from_default) : base(container, root, from_default) {
