@@ -218,8 +218,6 @@ namespace Ixvotix.SignalLab {
         }
         private class __T_VCL_TMP_STORAGE__ {
             public Vcl.VclTmpStorage<int> BufferSize;
-            public __T_VCL_TMP_STORAGE__() {
-            }
         }
     }
 }

@@ -367,8 +367,6 @@ namespace Ixvotix.SignalLab {
             public Vcl.VclTmpStorage<double> Frequency;
             public Vcl.VclTmpStorage<double> Offset;
             public Vcl.VclTmpStorage<double> Asymmetry;
-            public __T_VCL_TMP_STORAGE__() {
-            }
         }
     }
 }

@@ -24,7 +24,5 @@ namespace Ixvotix.SignalLab.LocalImports {
         public static extern int SLRepack_o_TSLRepack_o_GetProperty_o_BufferSize(nint _Instance);
         [System.Runtime.InteropServices.DllImport("VSSignalLabPkgD16.bpl", EntryPoint = "SLRepack_o_TSLRepack_o_SetProperty_o_BufferSize", SetLastError = true)]
         public static extern void SLRepack_o_TSLRepack_o_SetProperty_o_BufferSize(nint _Instance, int _Value);
-        public Repack() {
-        }
     }
 }
